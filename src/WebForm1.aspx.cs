@@ -3,6 +3,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using MySqlConnector;
 using System.Data;
+using System.Configuration;
 
 namespace WebApplication1
 {
@@ -68,6 +69,7 @@ namespace WebApplication1
 
         public WebForm1()
         {
+            defaultServerConfig = ConfigurationManager.AppSettings["serverConfig"] ?? defaultServerConfig;
         }
     }
 }
