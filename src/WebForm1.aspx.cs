@@ -51,14 +51,14 @@ namespace WebApplication1
                 // These names must match the parameters declared by spr_search.
                 cmd.Parameters.Add("entry_text", MySqlDbType.VarString).Value = TextBox1.Text;
                 // If the list has no items, SelectedItem is null and this throws.
-                cmd.Parameters.Add("entry_column", MySqlDbType.VarString).Value = DropDownList1.SelectedItem.Value.ToString();
+                cmd.Parameters.Add("entry_column", MySqlDbType.VarString).Value = DropDownList1.SelectedItem.Value;
 
                 //Fill the DataTable from the database
                 MySqlDataAdapter oDataAdapter = new MySqlDataAdapter(cmd);
                 // Fill appends rows, but the table is fresh per request, so only this search's
                 // rows appear.
                 oDataAdapter.Fill(table);
-                if (mysqlCon.State == System.Data.ConnectionState.Open)
+                if (mysqlCon.State == ConnectionState.Open)
                 {
                     GridView1.DataSource = table;
                     GridView1.DataBind();
